@@ -1,0 +1,48 @@
+using System.IO;
+using System.Text;
+
+namespace hostool
+{
+    /// <summary>
+    /// 找出一个txt文本文件的编码方式，支持unicode bigunicode ucs4 ASCII UTF-8编码
+    /// </summary>
+    public class TxtFileEncoder
+    {
+        /// <summary>
+        /// Opens the file read-only and closes it after sniffing. An exception from the sniff
+        /// leaves the stream unclosed.
+        /// </summary>
+        public static Encoding GetEncoding(string filename)
+        {
+            FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
+            Encoding r = GetEncoding(fs);
+            fs.Close();
+            return r;
+        }
+        /// <summary>
+        /// 通过给定的文件流，判断文件的编码类型
+        /// </summary>
+        /// <param name="fs">文件流</param>
+        /// <returns></returns>
+        public static Encoding GetEncoding(FileStream fs)
+        {
+            // Files without a recognised byte order mark fall back to gb2312. Files shorter than
+            // three bytes always get it.
+            Encoding r = Encoding.GetEncoding("gb2312");
+            byte[] ss = new byte[3];
+            if (fs.Length >= 3)
+            {
+                fs.Read(ss, 0, 3);
+                if (ss[0] == 0xef && ss[1] == 0xbb && ss[2] == 0xbf)
+                {
+                    r = Encoding.UTF8;
+                }
+                else if ((ss[0] == 0xFF && ss[1] == 0xFE) || (ss[0] == 0xFE && ss[1] == 0xFF) || (ss[0] == 0x00 && ss[1] == 0x00))
+                {
+                    r = Encoding.Unicode;
+                }
+            }
+            return r;
+        }
+    }
+}
