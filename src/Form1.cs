@@ -139,10 +139,9 @@ namespace hostool
                     if (line.StartsWith("#"))
                     {
                         item.Status = 2;
-                        // Removes every '#' in the line, not only the leading one. A disabled
-                        // entry's trailing comment then becomes part of the text, and no
-                        // description is split off.
-                        line = line.Replace("#", "").Trim();
+                        // Only the leading '#' marks go, so a trailing comment is still split off
+                        // as the description.
+                        line = line.TrimStart('#', ' ');
                     }
                     else
                     {
@@ -173,13 +172,12 @@ namespace hostool
                 }
                 else
                 {
-                    // A group header is "#### " followed by the name. A repeated name reuses no
-                    // group: it skips the header, and later lines join whichever group was last
-                    // created.
+                    // A group header is "#### " followed by the name. A repeated name reuses the
+                    // group of that name.
                     if (line.StartsWith("#### "))
                     {
                         groupName = line.Substring(5).Trim();
-                        if (this.groups.Items.Contains(groupName))
+                        if (dictGrp.TryGetValue(groupName, out group))
                             continue;
                         this.groups.Items.Add(groupName);
                         group = new HostGroup
@@ -561,6 +559,7 @@ namespace hostool
 
         private void btn_reload_Click(object sender, EventArgs e)
         {
+            this.fileIndex = -1;
             this.fileList_SelectedIndexChanged(null, null);
         }
 
@@ -574,10 +573,9 @@ namespace hostool
             FileInfo fi = new FileInfo(hf.Path);
             hf.File = fi;
             hf.Using = false;
-            this.fileList.Items.Add(new CCWin.SkinControl.SkinListBoxItem { Text = hf.Name, Tag = hf });
-            // Selecting the new entry parses its file, which is written only on the next line.
-            this.fileList.SelectedIndex = this.fileList.Items.Count - 1;
             Utils.Write(fi.FullName, "# ", this.encoding.SelectedItem.ToString());
+            this.fileList.Items.Add(new CCWin.SkinControl.SkinListBoxItem { Text = hf.Name, Tag = hf });
+            this.fileList.SelectedIndex = this.fileList.Items.Count - 1;
         }
 
         private void btn_save_Click(object sender, EventArgs e)
@@ -989,9 +987,7 @@ namespace hostool
                 //删除选项
                 try
                 {
-                    // The path is built from the item text. A file opened from outside the system
-                    // folder gets a path that does not point to it.
-                    string filePath = Form1.etc + this.fileList.SelectedItem.ToString();
+                    string filePath = ((HostFile)this.fileList.Items[idx].Tag).Path;
                     FileInfo fi = new FileInfo(filePath);
                     if (fi.Exists)
                         fi.Delete();
