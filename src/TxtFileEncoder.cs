@@ -9,15 +9,12 @@ namespace hostool
     public class TxtFileEncoder
     {
         /// <summary>
-        /// Opens the file read-only and closes it after sniffing. An exception from the sniff
-        /// leaves the stream unclosed.
+        /// Opens the file read-only and closes it after sniffing, also when the sniff throws.
         /// </summary>
         public static Encoding GetEncoding(string filename)
         {
-            FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
-            Encoding r = GetEncoding(fs);
-            fs.Close();
-            return r;
+            using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read))
+                return GetEncoding(fs);
         }
         /// <summary>
         /// 通过给定的文件流，判断文件的编码类型
@@ -29,17 +26,29 @@ namespace hostool
             // Files without a recognised byte order mark fall back to gb2312. Files shorter than
             // three bytes always get it.
             Encoding r = Encoding.GetEncoding("gb2312");
-            byte[] ss = new byte[3];
+            byte[] ss = new byte[4];
             if (fs.Length >= 3)
             {
-                fs.Read(ss, 0, 3);
+                fs.Read(ss, 0, 4);
                 if (ss[0] == 0xef && ss[1] == 0xbb && ss[2] == 0xbf)
                 {
                     r = Encoding.UTF8;
                 }
-                else if ((ss[0] == 0xFF && ss[1] == 0xFE) || (ss[0] == 0xFE && ss[1] == 0xFF) || (ss[0] == 0x00 && ss[1] == 0x00))
+                else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x00 && ss[3] == 0x00)
+                {
+                    r = Encoding.UTF32;
+                }
+                else if (ss[0] == 0xFF && ss[1] == 0xFE)
                 {
                     r = Encoding.Unicode;
+                }
+                else if (ss[0] == 0xFE && ss[1] == 0xFF)
+                {
+                    r = Encoding.BigEndianUnicode;
+                }
+                else if (ss[0] == 0x00 && ss[1] == 0x00)
+                {
+                    r = new UTF32Encoding(true, true);
                 }
             }
             return r;
