@@ -91,8 +91,7 @@ namespace hostool
             List<HostGroup> rets = new List<HostGroup>();
             string file = host.Path;
             Encoding encoding = TxtFileEncoder.GetEncoding(file);
-            // Only gb2312, utf-8 and utf-16 can be detected. For utf-16 the combo box has no
-            // matching entry.
+            // The combo box has entries for gb2312 and utf-8 only, none for a UTF-16 or UTF-32 file.
             this.encoding.SelectedItem = encoding.BodyName;
             List<string> lines = Utils.Read(file, encoding);
             string[] tmp = null;
@@ -165,8 +164,9 @@ namespace hostool
                     }
                     else if (r2.Match(line).Success)
                     {
-                        item.Ip = tmp[1].Trim();
-                        item.Domain = tmp[0].Trim();
+                        // An IP alone, or followed only by a comment, has no domain.
+                        item.Ip = tmp.Length > 1 && tmp[1] != "" ? tmp[1].Trim() : tmp[0].Trim();
+                        item.Domain = tmp.Length > 1 && tmp[1] != "" ? tmp[0].Trim() : "";
                     }
                     item.Desc = desc;
                 }
@@ -581,6 +581,8 @@ namespace hostool
         private void btn_save_Click(object sender, EventArgs e)
         {
             var item = this.fileList.SelectedItem as CCWin.SkinControl.SkinListBoxItem;
+            if (item == null)
+                return;
             HostFile hf = item.Tag as HostFile;
             FileInfo fi = hf.File;
             StringBuilder sb = new StringBuilder();
@@ -637,9 +639,9 @@ namespace hostool
                     ThreadPool.QueueUserWorkItem(wc);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(this, "保存失败：" + ex.Message);
             }
             
         }
@@ -862,13 +864,14 @@ namespace hostool
                         //解决修改焦点失去的问题
                         WaitCallback wc = new WaitCallback((a) =>
                         {
-                            // Reselects the edited row shortly after the edit ends. This runs on a
-                            // worker thread and sets Selected there, not on the UI thread.
+                            // Reselects the edited row shortly after the edit ends, on the UI thread.
                             Thread.Sleep(10);
-                            for (int i = 0; i < this.tables.Rows.Count; i++)
-                            {
-                                this.tables.Rows[i].Selected = i == e.RowIndex;
-                            }
+                            this.BeginInvoke(new MethodInvoker(() => {
+                                for (int i = 0; i < this.tables.Rows.Count; i++)
+                                {
+                                    this.tables.Rows[i].Selected = i == e.RowIndex;
+                                }
+                            }));
                         });
                         ThreadPool.QueueUserWorkItem(wc);
                     }
@@ -991,11 +994,12 @@ namespace hostool
                     FileInfo fi = new FileInfo(filePath);
                     if (fi.Exists)
                         fi.Delete();
+                    this.fileList.Items.RemoveAt(idx);
                 }
-                catch
-                { }
-                // The list entry is removed even when the file delete failed or threw.
-                this.fileList.Items.RemoveAt(idx);
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, "删除失败：" + ex.Message);
+                }
             }
         }
 

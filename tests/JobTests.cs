@@ -57,6 +57,13 @@ namespace tests
                 Assert.StartsWith("# last saved: ", lines[1]);
                 Assert.Equal(new[] { "# a comment", "127.0.0.1 localhost", "# 10.0.0.2 web.test # dev web", "#### dev",
                     "10.0.0.1 api.test # api", "10.0.0.3 b.test", "#### qa", "10.0.1.1 qa.test" }, lines.Skip(2));
+
+                File.Delete(w.Dir + "hosts");
+                Directory.CreateDirectory(w.Dir + "hosts");
+                string told = null;
+                w.Answer(m => { told = m.GetType().FullName; Window.Press(m, "OK"); });
+                w.Click("btn_save");
+                Assert.Contains("MessageBox", told);
             }
         }
 
@@ -111,8 +118,13 @@ namespace tests
                 Assert.Equal("api2.test", w.Tables.SelectedRows[0].Cells[1].Value);
 
                 w.Pick("b.test");
+                var threads = new List<int>();
+                w.Tables.SelectionChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
                 w.Tables.SelectedRows[0].Cells[2].Value = "10.0.0.4";
                 Assert.Equal("10.0.0.4", w.Entry("b.test").Ip);
+                for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+                Assert.NotEmpty(threads);
+                Assert.All(threads, t => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, t));
             }
         }
 
@@ -195,6 +207,8 @@ namespace tests
                 Assert.False(File.Exists(path));
                 Assert.True(File.Exists(w.Dir + "hosts.bak"));
                 Assert.Equal(2, w.Files.Items.Count);
+                Assert.Null(w.Files.SelectedItem);
+                w.Click("btn_save");
             }
         }
 
