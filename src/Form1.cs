@@ -165,8 +165,9 @@ namespace hostool
                     else if (r2.Match(line).Success)
                     {
                         // An IP alone, or followed only by a comment, has no domain.
-                        item.Ip = tmp.Length > 1 && tmp[1] != "" ? tmp[1].Trim() : tmp[0].Trim();
-                        item.Domain = tmp.Length > 1 && tmp[1] != "" ? tmp[0].Trim() : "";
+                        bool ipAlone = tmp.Length < 2 || tmp[1] == "";
+                        item.Ip = tmp[ipAlone ? 0 : 1].Trim();
+                        item.Domain = ipAlone ? "" : tmp[0].Trim();
                     }
                     item.Desc = desc;
                 }
