@@ -46,7 +46,7 @@ namespace hostool
                 HostGroup group = this.itemList[this.cmb_group.SelectedIndex];
                 HostItem newItem = new HostItem
                 {
-                    Id = Form1.rowIndex++,
+                    Id = Form1.nextId++,
                     Status = (int)HostStatus.Enable,
                     GroupName = group.GroupName,
                     Ip = this.txt_ip.Text.Trim(),

@@ -21,7 +21,7 @@ namespace hostool
         /// Shared id counter for groups and items. It is never reset, so ids stay unique across
         /// reloads within one run.
         /// </summary>
-        public static int rowIndex = 100000;
+        public static int nextId = 100000;
         /// <summary>
         /// Set while the grid is being rebuilt, so tables_CellValueChanged ignores value writes
         /// made by rendering.
@@ -94,9 +94,9 @@ namespace hostool
             // The combo box has entries for gb2312 and utf-8 only, none for a UTF-16 or UTF-32 file.
             this.encoding.SelectedItem = encoding.BodyName;
             List<string> lines = Utils.Read(file, encoding);
-            string[] tmp = null;
+            string[] parts = null;
             string line = "";
-            string l = "";
+            string content = "";
             string desc = "";
             // This group name is also what btn_save_Click skips when writing headers, so both must
             // match.
@@ -104,7 +104,7 @@ namespace hostool
             Dictionary<string, HostGroup> dictGrp = new Dictionary<string, HostGroup>();
             var group = new HostGroup
             {
-                Id = rowIndex++,
+                Id = nextId++,
                 GroupName = groupName,
                 Items = new List<HostItem>()
             };
@@ -128,7 +128,7 @@ namespace hostool
                     continue;
                 item = new HostItem
                 {
-                    Id = rowIndex++,
+                    Id = nextId++,
                     Status = 3
                 };
                 if (r1.Match(line).Success || r2.Match(line).Success)
@@ -146,28 +146,28 @@ namespace hostool
                     {
                         item.Status = 1;
                     }
-                    l = line; desc = "";
+                    content = line; desc = "";
                     if (line.Contains("#"))
                     {
-                        l = line.Split('#')[0];
+                        content = line.Split('#')[0];
                         // Only the text between the first and second '#' is kept as the
                         // description.
                         desc = line.Split('#')[1];
                     }
-                    tmp = l.Split(' ');
+                    parts = content.Split(' ');
                     // R1 is tested first. A line matching both is read as IP then domain.
                     if (r1.Match(line).Success)
                     {
-                        item.Ip = tmp[0].Trim();
+                        item.Ip = parts[0].Trim();
                         //去除域名的多余空格
-                        item.Domain = tmp[1].Trim();
+                        item.Domain = parts[1].Trim();
                     }
                     else if (r2.Match(line).Success)
                     {
                         // An IP alone, or followed only by a comment, has no domain.
-                        bool ipAlone = tmp.Length < 2 || tmp[1] == "";
-                        item.Ip = tmp[ipAlone ? 0 : 1].Trim();
-                        item.Domain = ipAlone ? "" : tmp[0].Trim();
+                        bool ipAlone = parts.Length < 2 || parts[1] == "";
+                        item.Ip = parts[ipAlone ? 0 : 1].Trim();
+                        item.Domain = ipAlone ? "" : parts[0].Trim();
                     }
                     item.Desc = desc;
                 }
@@ -183,7 +183,7 @@ namespace hostool
                         this.groups.Items.Add(groupName);
                         group = new HostGroup
                         {
-                            Id = rowIndex++,
+                            Id = nextId++,
                             GroupName = groupName,
                             Items = new List<HostItem>()
                         };
@@ -449,10 +449,10 @@ namespace hostool
                     if (tag is HostItem)
                     {
                         idx = row.Index;
-                        var notific = (HostItem)tag;
-                        if (notific != null)
+                        var hostItem = (HostItem)tag;
+                        if (hostItem != null)
                         {
-                            Utils.MoveToHostItem(this.itemList, notific, gName);
+                            Utils.MoveToHostItem(this.itemList, hostItem, gName);
                         }
                     }
                 }
@@ -469,10 +469,10 @@ namespace hostool
                 if (tag is HostItem)
                 {
                     idx = row.Index;
-                    var notific = (HostItem)tag;
-                    if (notific != null)
+                    var hostItem = (HostItem)tag;
+                    if (hostItem != null)
                     {
-                        notific.Status = 1;
+                        hostItem.Status = 1;
                     }
                 }
             }
@@ -487,10 +487,10 @@ namespace hostool
                 var tag = row.Tag;
                 if (tag is HostItem)
                 {
-                    var notific = (HostItem)tag;
-                    if (notific != null)
+                    var hostItem = (HostItem)tag;
+                    if (hostItem != null)
                     {
-                        notific.Status = 2;
+                        hostItem.Status = 2;
                     }
                 }
             }
@@ -504,13 +504,13 @@ namespace hostool
                 var tag = row.Tag;
                 if (tag is HostItem)
                 {
-                    var notific = (HostItem)tag;
-                    if (notific != null)
+                    var hostItem = (HostItem)tag;
+                    if (hostItem != null)
                     {
                         // Stores the grid row so the save callback can update the same row in
                         // place.
-                        notific.Index = row.Index;
-                        EditForm ef = new EditForm(this.itemList, notific, new EditForm.SaveCallback(this.RenderHostItem));
+                        hostItem.Index = row.Index;
+                        EditForm ef = new EditForm(this.itemList, hostItem, new EditForm.SaveCallback(this.RenderHostItem));
                         ef.ShowDialog(this);
                         break;
                     }
@@ -531,8 +531,8 @@ namespace hostool
                 var tag = row.Tag;
                 if (tag is HostItem)
                 {
-                    var notific = (HostItem)tag;
-                    if (notific != null)
+                    var hostItem = (HostItem)tag;
+                    if (hostItem != null)
                     {
                         var dresult = MessageBox.Show(this, "你确定要删除此项吗？", "警告", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                         if (dresult != DialogResult.OK)
@@ -540,7 +540,7 @@ namespace hostool
                             // Only the first selected item is deleted, after one confirmation.
                             break;
                         }
-                        Utils.DelHostItem(this.itemList, notific);
+                        Utils.DelHostItem(this.itemList, hostItem);
                         break;
                     }
                 }
@@ -731,20 +731,20 @@ namespace hostool
             }
             else if (tag is HostItem)
             {
-                var notific = (HostItem)tag;
-                if (notific != null)
+                var hostItem = (HostItem)tag;
+                if (hostItem != null)
                 {
                     this.mitem_edit.Enabled = true;
                     this.mitem_del.Enabled = true;
-                    this.mitem_active.Enabled = notific.Status == (int)HostStatus.Disable;
-                    this.mitem_disable.Enabled = notific.Status == (int)HostStatus.Enable;
+                    this.mitem_active.Enabled = hostItem.Status == (int)HostStatus.Disable;
+                    this.mitem_disable.Enabled = hostItem.Status == (int)HostStatus.Enable;
                     this.mitem_moveto.Enabled = true;
-                    this.mitem_up.Enabled = Utils.isMoveUpEnable(this.itemList, notific);
-                    this.mitem_down.Enabled = Utils.isMoveDownEnable(this.itemList, notific);
+                    this.mitem_up.Enabled = Utils.isMoveUpEnable(this.itemList, hostItem);
+                    this.mitem_down.Enabled = Utils.isMoveDownEnable(this.itemList, hostItem);
                     ToolStripMenuItem moveTo = null;
                     foreach (HostGroup item in this.itemList)
                     {
-                        if (item.GroupName != notific.GroupName)
+                        if (item.GroupName != hostItem.GroupName)
                         {
                             moveTo = new ToolStripMenuItem
                             {
@@ -768,7 +768,7 @@ namespace hostool
 
         private void mitem_up_Click(object sender, EventArgs e)
         {
-            HostItem notific = null;
+            HostItem hostItem = null;
             object tag = null;
             int idx = 0;
             foreach (DataGridViewRow row in this.tables.SelectedRows)
@@ -776,14 +776,14 @@ namespace hostool
                 tag = row.Tag;
                 if (tag is HostItem)
                 {
-                    notific = (HostItem)tag;
-                    if (notific != null)
+                    hostItem = (HostItem)tag;
+                    if (hostItem != null)
                     {
                         idx = row.Index;
                         // Idx >= 1 only excludes grid row 0, which is always a group header.
                         if (idx >= 1)
                         {
-                            Utils.MoveRow(this.itemList, notific, -1);
+                            Utils.MoveRow(this.itemList, hostItem, -1);
                         }
                     }
                 }
@@ -795,7 +795,7 @@ namespace hostool
 
         private void mitem_down_Click(object sender, EventArgs e)
         {
-            HostItem notific = null;
+            HostItem hostItem = null;
             object tag = null;
             int idx = 0;
             foreach (DataGridViewRow row in this.tables.SelectedRows)
@@ -803,15 +803,15 @@ namespace hostool
                 tag = row.Tag;
                 if (tag is HostItem)
                 {
-                    notific = (HostItem)tag;
-                    if (notific != null)
+                    hostItem = (HostItem)tag;
+                    if (hostItem != null)
                     {
                         idx = row.Index;
                         // Uses the same lower-bound check as move up. Utils.MoveRow gets no upper
                         // check here.
                         if (idx >= 1)
                         {
-                            Utils.MoveRow(this.itemList, notific, 1);
+                            Utils.MoveRow(this.itemList, hostItem, 1);
                         }
                     }
                 }
@@ -848,20 +848,20 @@ namespace hostool
                     }
                     else if (tag is HostItem)
                     {
-                        var notific = (HostItem)tag;
+                        var hostItem = (HostItem)tag;
                         if (e.ColumnIndex == 1)
                         {
-                            notific.Domain = val;
+                            hostItem.Domain = val;
                         }
                         else if (e.ColumnIndex == 2)
                         {
-                            notific.Ip = val;
+                            hostItem.Ip = val;
                         }
                         else if (e.ColumnIndex == 3)
                         {
-                            notific.Desc = val;
+                            hostItem.Desc = val;
                         }
-                        Row.Tag = notific;
+                        Row.Tag = hostItem;
                         //解决修改焦点失去的问题
                         WaitCallback wc = new WaitCallback((a) =>
                         {

@@ -26,27 +26,27 @@ namespace hostool
             // Files without a recognised byte order mark fall back to gb2312. Files shorter than
             // three bytes always get it.
             Encoding r = Encoding.GetEncoding("gb2312");
-            byte[] ss = new byte[4];
+            byte[] bom = new byte[4];
             if (fs.Length >= 3)
             {
-                fs.Read(ss, 0, 4);
-                if (ss[0] == 0xef && ss[1] == 0xbb && ss[2] == 0xbf)
+                fs.Read(bom, 0, 4);
+                if (bom[0] == 0xef && bom[1] == 0xbb && bom[2] == 0xbf)
                 {
                     r = Encoding.UTF8;
                 }
-                else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x00 && ss[3] == 0x00)
+                else if (bom[0] == 0xFF && bom[1] == 0xFE && bom[2] == 0x00 && bom[3] == 0x00)
                 {
                     r = Encoding.UTF32;
                 }
-                else if (ss[0] == 0xFF && ss[1] == 0xFE)
+                else if (bom[0] == 0xFF && bom[1] == 0xFE)
                 {
                     r = Encoding.Unicode;
                 }
-                else if (ss[0] == 0xFE && ss[1] == 0xFF)
+                else if (bom[0] == 0xFE && bom[1] == 0xFF)
                 {
                     r = Encoding.BigEndianUnicode;
                 }
-                else if (ss[0] == 0x00 && ss[1] == 0x00)
+                else if (bom[0] == 0x00 && bom[1] == 0x00)
                 {
                     r = new UTF32Encoding(true, true);
                 }
