@@ -446,14 +446,10 @@ namespace hostool
                 foreach (DataGridViewRow row in this.tables.SelectedRows)
                 {
                     var tag = row.Tag;
-                    if (tag is HostItem)
+                    if (tag is HostItem hostItem)
                     {
                         idx = row.Index;
-                        var hostItem = (HostItem)tag;
-                        if (hostItem != null)
-                        {
-                            Utils.MoveToHostItem(this.itemList, hostItem, gName);
-                        }
+                        Utils.MoveToHostItem(this.itemList, hostItem, gName);
                     }
                 }
                 this.RenderHostItem(idx);
@@ -466,14 +462,10 @@ namespace hostool
             foreach (DataGridViewRow row in this.tables.SelectedRows)
             {
                 var tag = row.Tag;
-                if (tag is HostItem)
+                if (tag is HostItem hostItem)
                 {
                     idx = row.Index;
-                    var hostItem = (HostItem)tag;
-                    if (hostItem != null)
-                    {
-                        hostItem.Status = 1;
-                    }
+                    hostItem.Status = 1;
                 }
             }
             this.RenderHostItem(idx);
@@ -485,13 +477,9 @@ namespace hostool
             foreach (DataGridViewRow row in this.tables.SelectedRows)
             {
                 var tag = row.Tag;
-                if (tag is HostItem)
+                if (tag is HostItem hostItem)
                 {
-                    var hostItem = (HostItem)tag;
-                    if (hostItem != null)
-                    {
-                        hostItem.Status = 2;
-                    }
+                    hostItem.Status = 2;
                 }
             }
             this.RenderHostItem();
@@ -502,18 +490,14 @@ namespace hostool
             foreach (DataGridViewRow row in this.tables.SelectedRows)
             {
                 var tag = row.Tag;
-                if (tag is HostItem)
+                if (tag is HostItem hostItem)
                 {
-                    var hostItem = (HostItem)tag;
-                    if (hostItem != null)
-                    {
-                        // Stores the grid row so the save callback can update the same row in
-                        // place.
-                        hostItem.Index = row.Index;
-                        EditForm ef = new EditForm(this.itemList, hostItem, new EditForm.SaveCallback(this.RenderHostItem));
-                        ef.ShowDialog(this);
-                        break;
-                    }
+                    // Stores the grid row so the save callback can update the same row in
+                    // place.
+                    hostItem.Index = row.Index;
+                    EditForm ef = new EditForm(this.itemList, hostItem, new EditForm.SaveCallback(this.RenderHostItem));
+                    ef.ShowDialog(this);
+                    break;
                 }
             }
         }
@@ -529,20 +513,16 @@ namespace hostool
             foreach (DataGridViewRow row in this.tables.SelectedRows)
             {
                 var tag = row.Tag;
-                if (tag is HostItem)
+                if (tag is HostItem hostItem)
                 {
-                    var hostItem = (HostItem)tag;
-                    if (hostItem != null)
+                    var dresult = MessageBox.Show(this, "你确定要删除此项吗？", "警告", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                    if (dresult != DialogResult.OK)
                     {
-                        var dresult = MessageBox.Show(this, "你确定要删除此项吗？", "警告", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
-                        if (dresult != DialogResult.OK)
-                        {
-                            // Only the first selected item is deleted, after one confirmation.
-                            break;
-                        }
-                        Utils.DelHostItem(this.itemList, hostItem);
+                        // Only the first selected item is deleted, after one confirmation.
                         break;
                     }
+                    Utils.DelHostItem(this.itemList, hostItem);
+                    break;
                 }
             }
             this.RenderHostItem();
@@ -729,31 +709,27 @@ namespace hostool
                 this.mitem_edit.Enabled = false;
                 this.mitem_del.Enabled = false;
             }
-            else if (tag is HostItem)
+            else if (tag is HostItem hostItem)
             {
-                var hostItem = (HostItem)tag;
-                if (hostItem != null)
+                this.mitem_edit.Enabled = true;
+                this.mitem_del.Enabled = true;
+                this.mitem_active.Enabled = hostItem.Status == (int)HostStatus.Disable;
+                this.mitem_disable.Enabled = hostItem.Status == (int)HostStatus.Enable;
+                this.mitem_moveto.Enabled = true;
+                this.mitem_up.Enabled = Utils.isMoveUpEnable(this.itemList, hostItem);
+                this.mitem_down.Enabled = Utils.isMoveDownEnable(this.itemList, hostItem);
+                ToolStripMenuItem moveTo = null;
+                foreach (HostGroup item in this.itemList)
                 {
-                    this.mitem_edit.Enabled = true;
-                    this.mitem_del.Enabled = true;
-                    this.mitem_active.Enabled = hostItem.Status == (int)HostStatus.Disable;
-                    this.mitem_disable.Enabled = hostItem.Status == (int)HostStatus.Enable;
-                    this.mitem_moveto.Enabled = true;
-                    this.mitem_up.Enabled = Utils.isMoveUpEnable(this.itemList, hostItem);
-                    this.mitem_down.Enabled = Utils.isMoveDownEnable(this.itemList, hostItem);
-                    ToolStripMenuItem moveTo = null;
-                    foreach (HostGroup item in this.itemList)
+                    if (item.GroupName != hostItem.GroupName)
                     {
-                        if (item.GroupName != hostItem.GroupName)
+                        moveTo = new ToolStripMenuItem
                         {
-                            moveTo = new ToolStripMenuItem
-                            {
-                                Text = item.GroupName,
-                                Tag = item
-                            };
-                            this.mitem_moveto.DropDownItems.Add(moveTo);
-                            moveTo.Click += toolItem_Click;
-                        }
+                            Text = item.GroupName,
+                            Tag = item
+                        };
+                        this.mitem_moveto.DropDownItems.Add(moveTo);
+                        moveTo.Click += toolItem_Click;
                     }
                 }
             }
@@ -768,23 +744,18 @@ namespace hostool
 
         private void mitem_up_Click(object sender, EventArgs e)
         {
-            HostItem hostItem = null;
             object tag = null;
             int idx = 0;
             foreach (DataGridViewRow row in this.tables.SelectedRows)
             {
                 tag = row.Tag;
-                if (tag is HostItem)
+                if (tag is HostItem hostItem)
                 {
-                    hostItem = (HostItem)tag;
-                    if (hostItem != null)
+                    idx = row.Index;
+                    // Idx >= 1 only excludes grid row 0, which is always a group header.
+                    if (idx >= 1)
                     {
-                        idx = row.Index;
-                        // Idx >= 1 only excludes grid row 0, which is always a group header.
-                        if (idx >= 1)
-                        {
-                            Utils.MoveRow(this.itemList, hostItem, -1);
-                        }
+                        Utils.MoveRow(this.itemList, hostItem, -1);
                     }
                 }
             }
@@ -795,24 +766,19 @@ namespace hostool
 
         private void mitem_down_Click(object sender, EventArgs e)
         {
-            HostItem hostItem = null;
             object tag = null;
             int idx = 0;
             foreach (DataGridViewRow row in this.tables.SelectedRows)
             {
                 tag = row.Tag;
-                if (tag is HostItem)
+                if (tag is HostItem hostItem)
                 {
-                    hostItem = (HostItem)tag;
-                    if (hostItem != null)
+                    idx = row.Index;
+                    // Uses the same lower-bound check as move up. Utils.MoveRow gets no upper
+                    // check here.
+                    if (idx >= 1)
                     {
-                        idx = row.Index;
-                        // Uses the same lower-bound check as move up. Utils.MoveRow gets no upper
-                        // check here.
-                        if (idx >= 1)
-                        {
-                            Utils.MoveRow(this.itemList, hostItem, 1);
-                        }
+                        Utils.MoveRow(this.itemList, hostItem, 1);
                     }
                 }
             }
@@ -837,18 +803,16 @@ namespace hostool
 
                     // Cell.Value is null after a cell is cleared, and ToString then throws.
                     string val = Cell.Value.ToString();
-                    if (tag is HostGroup && e.ColumnIndex == 1)
+                    if (tag is HostGroup group && e.ColumnIndex == 1)
                     {
-                        var group = (HostGroup)tag;
                         group.GroupName = val;
                         // Only column 1 of a group header row renames the group. Other columns are
                         // ignored.
                         Row.Tag = group;
                         return;
                     }
-                    else if (tag is HostItem)
+                    else if (tag is HostItem hostItem)
                     {
-                        var hostItem = (HostItem)tag;
                         if (e.ColumnIndex == 1)
                         {
                             hostItem.Domain = val;
