@@ -64,8 +64,7 @@ namespace hostool
                 //防止闪屏
                 this.DoubleBuffered = true;
                 this.Text = "Hosts Tool - v" + Form1.appVersion;
-                // Appversion is a non-null literal, so the empty fallback is never used.
-                Nets.UdpHelper.Instance(this).Start(null, Form1.appName, Form1.appVersion ?? "");
+                Nets.UdpHelper.Instance(this).Start(null, Form1.appName, Form1.appVersion);
                 openFileDialog1.InitialDirectory = Form1.etc;
                 // Index 0 must exist before parsing, because RenderHostItem reads
                 // groups.SelectedItem.
@@ -222,7 +221,7 @@ namespace hostool
                         hf = new HostFile
                         {
                             Name = fi.Name,
-                            Path = fi.FullName.ToString(),
+                            Path = fi.FullName,
                             File = fi,
                             Using = fi.Name.Equals("hosts", StringComparison.InvariantCultureIgnoreCase)
                         };
@@ -793,7 +792,7 @@ namespace hostool
                 DataGridViewRow Row = this.tables.Rows[e.RowIndex];
                 if (Row == null)
                     return;
-                DataGridViewTextBoxCell Cell = (DataGridViewTextBoxCell)Row.Cells[e.ColumnIndex];
+                DataGridViewCell Cell = Row.Cells[e.ColumnIndex];
                 if (Cell == null)
                     return;
                 var tag = Row.Tag;
@@ -990,7 +989,7 @@ namespace hostool
                         else
                         {
                             e.Graphics.DrawLine(gridLinePen, e.CellBounds.Right - 1, e.CellBounds.Top, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
-                            e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, Brushes.White, (float)e.CellBounds.X + 2, (float)e.CellBounds.Y + 2, StringFormat.GenericDefault);
+                            e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, Brushes.White, e.CellBounds.X + 2, e.CellBounds.Y + 2, StringFormat.GenericDefault);
                         }
                         // 绘制单元格底部边框
                         e.Graphics.DrawLine(gridLinePen, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right - 1, e.CellBounds.Bottom - 1);
