@@ -128,7 +128,7 @@ namespace hostool
                 item = new HostItem
                 {
                     Id = nextId++,
-                    Status = 3
+                    Status = (int)HostStatus.Comment
                 };
                 if (r1.Match(line).Success || r2.Match(line).Success)
                 {
@@ -136,14 +136,14 @@ namespace hostool
                     //内容行处理
                     if (line.StartsWith("#"))
                     {
-                        item.Status = 2;
+                        item.Status = (int)HostStatus.Disable;
                         // Only the leading '#' marks go, so a trailing comment is still split off
                         // as the description.
                         line = line.TrimStart('#', ' ');
                     }
                     else
                     {
-                        item.Status = 1;
+                        item.Status = (int)HostStatus.Enable;
                     }
                     content = line; desc = "";
                     if (line.Contains("#"))
@@ -464,7 +464,7 @@ namespace hostool
                 if (tag is HostItem hostItem)
                 {
                     idx = row.Index;
-                    hostItem.Status = 1;
+                    hostItem.Status = (int)HostStatus.Enable;
                 }
             }
             this.RenderHostItem(idx);
@@ -478,7 +478,7 @@ namespace hostool
                 var tag = row.Tag;
                 if (tag is HostItem hostItem)
                 {
-                    hostItem.Status = 2;
+                    hostItem.Status = (int)HostStatus.Disable;
                 }
             }
             this.RenderHostItem();
@@ -669,11 +669,11 @@ namespace hostool
         private void tables_MouseDown(object sender, MouseEventArgs e)
         {
             int rY = e.Y;
-            // Maps the click to a row from the 25-pixel header and 23-pixel rows, ignoring
-            // scrolling. A click below the last row, or on the header, disables the item commands.
-            int rIdx = (rY - 25) / 23;
+            // Maps the click to a row from the header and row heights, ignoring scrolling. A click
+            // below the last row, or on the header, disables the item commands.
+            int rIdx = (rY - this.tables.ColumnHeadersHeight) / this.tables.RowTemplate.Height;
             int rCount = this.tables.Rows.Count - 1;
-            if (rY > 25 && rIdx <= rCount)
+            if (rY > this.tables.ColumnHeadersHeight && rIdx <= rCount)
             {
                 return;
             }
@@ -920,9 +920,8 @@ namespace hostool
         private void fileList_MouseDown(object sender, MouseEventArgs e)
         {
             int rY = e.Y;
-            // The same 20 as fileList.ItemHeight. Menu items are enabled from the row under the
-            // pointer, not from the selection.
-            int rIdx = rY / 20;
+            // Menu items are enabled from the row under the pointer, not from the selection.
+            int rIdx = rY / this.fileList.ItemHeight;
             if (rIdx < this.fileList.Items.Count)
             {
                 var item = this.fileList.Items[rIdx];
@@ -938,7 +937,7 @@ namespace hostool
         private void fileList_MouseUp(object sender, MouseEventArgs e)
         {
             int rY = e.Y;
-            int rIdx = rY / 20;
+            int rIdx = rY / this.fileList.ItemHeight;
             if (rIdx >= this.fileList.Items.Count)
             {
                 this.fileMenu.Hide();
