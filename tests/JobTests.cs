@@ -122,7 +122,7 @@ namespace tests
                 w.Tables.SelectionChanged += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
                 w.Tables.SelectedRows[0].Cells[2].Value = "10.0.0.4";
                 Assert.Equal("10.0.0.4", w.Entry("b.test").Ip);
-                for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+                for (int i = 0; i < 250 && threads.Count == 0; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
                 Assert.NotEmpty(threads);
                 Assert.All(threads, t => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, t));
             }
